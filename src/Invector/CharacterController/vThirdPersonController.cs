@@ -1,0 +1,10 @@
+namespace Invector.CharacterController
+{
+    public class vThirdPersonController : vThirdPersonAnimator
+    {
+        protected virtual void Update()
+        {
+            UpdateAnimator();
+        }
+    }
+}
