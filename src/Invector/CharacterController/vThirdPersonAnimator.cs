@@ -47,7 +47,7 @@ namespace Invector.CharacterController
                 velocityMagnitude = Mathf.Clamp(velocityMagnitude, 0, 1f);
                 // Example: direction -0.4 and speed 0.8 sum to 1.2, clamped to 1. Sprinting raises
                 // this to 1.5, which picks strafeSprintSpeed.
-                var sprintSpd = ((isSprinting ? 1.5f : 1f)) * (Mathf.Clamp(velocityMagnitude, 0, 1f));
+                var sprintSpd = (isSprinting ? 1.5f : 1f) * Mathf.Clamp(velocityMagnitude, 0, 1f);
 
                 if (isStrafing)
                 {
